@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace PelvaNor.Sdk.Tests;
@@ -11,14 +10,9 @@ namespace PelvaNor.Sdk.Tests;
 /// <summary>
 /// The asset jobs against the stand-in server that stubs/start.sh starts.
 /// </summary>
-public class AssetJobTests : IDisposable
+public class AssetJobTests : StandInTests
 {
-    private readonly ServiceProvider _services = PelvaNorServices.Create();
     private readonly string _tag = Guid.NewGuid().ToString();
-
-    private IPelvaNorGraphQlClient Client => _services.GetRequiredService<IPelvaNorGraphQlClient>();
-
-    public void Dispose() => _services.Dispose();
 
     [Fact]
     public async Task CreateAssetGetsItsIdentifierKeyAndPresignedUrlsFromTheServer()
@@ -39,7 +33,7 @@ public class AssetJobTests : IDisposable
         var asset = await CreateAsset(AssetType.UserAvatar, "old.png");
 
         var response = await Client.Send<Asset>("UpdateAsset", new MutationsQueryBuilder("UpdateAsset").WithAsset(new AssetMutationsQueryBuilder()
-            .WithUpdateAsset(AllAssetFields(), new UpdateAsset { ExternalId = asset.ExternalId, AssetType = AssetType.DonationReceipt, Tags = new[] { "renamed" } })));
+            .WithUpdateAsset(AllFields<AssetQueryBuilder>(), new UpdateAsset { ExternalId = asset.ExternalId, AssetType = AssetType.DonationReceipt, Tags = new[] { "renamed" } })));
 
         Assert.Equal(HttpStatusCode.OK, response.Code);
         Assert.Equal((asset.Identifier, AssetType.DonationReceipt), (response.Response!.Identifier, response.Response.AssetType));
@@ -53,7 +47,7 @@ public class AssetJobTests : IDisposable
         var asset = await CreateAsset(AssetType.DonationReceipt, "receipt.pdf");
 
         var response = await Client.Send<Asset>("UpdateAssetStatus", new MutationsQueryBuilder("UpdateAssetStatus").WithAsset(new AssetMutationsQueryBuilder()
-            .WithUpdateAssetStatus(AllAssetFields(), new UpdateAssetStatus { Identifier = asset.Identifier, Status = AssetStatus.TakenDown, UpdateReason = "reported" })));
+            .WithUpdateAssetStatus(AllFields<AssetQueryBuilder>(), new UpdateAssetStatus { Identifier = asset.Identifier, Status = AssetStatus.TakenDown, UpdateReason = "reported" })));
 
         Assert.Equal((asset.ExternalId, AssetStatus.TakenDown, "reported"), (response.Response!.ExternalId, response.Response.Status, response.Response.UpdateReason));
     }
@@ -64,7 +58,7 @@ public class AssetJobTests : IDisposable
         var asset = await CreateAsset(AssetType.UserAvatar, "me.png");
 
         var response = await Client.Send<Asset>("GetAsset", new QueriesQueryBuilder("GetAsset").WithAsset(new AssetQueriesQueryBuilder()
-            .WithGetAsset(AllAssetFields(), new GetAsset { ExternalId = asset.ExternalId })));
+            .WithGetAsset(AllFields<AssetQueryBuilder>(), new GetAsset { ExternalId = asset.ExternalId })));
 
         Assert.Equal((HttpStatusCode.OK, asset.Identifier, "me.png"), (response.Code, response.Response!.Identifier, response.Response.FileName));
     }
@@ -77,7 +71,7 @@ public class AssetJobTests : IDisposable
         await CreateAsset(AssetType.UserAvatar, "c.png");
 
         var response = await Client.Send<List<Asset>>("GetAssetList", new QueriesQueryBuilder("GetAssetList").WithAsset(new AssetQueriesQueryBuilder().WithGetAssetList(
-            AllAssetFields(),
+            AllFields<AssetQueryBuilder>(),
             new GetAssetList { Tags = new[] { _tag }, AssetTypes = new List<AssetType?> { AssetType.UserAvatar }, Status = new List<AssetStatus?> { AssetStatus.Presigned } },
             new OrderInput { OrderBy = "fileName", OrderType = SearchOrderType.Descending })));
 
@@ -91,7 +85,7 @@ public class AssetJobTests : IDisposable
             await CreateAsset(AssetType.UserAvatar, fileName);
 
         var response = await Client.Send<AssetTypeResultSet>("SearchAssets", new QueriesQueryBuilder("SearchAssets").WithAsset(new AssetQueriesQueryBuilder().WithSearchAssets(
-            new AssetTypeResultSetQueryBuilder().WithCurrentPage().WithPageCount().WithRowCount().WithFirstRowOnPage().WithLastRowOnPage().WithResults(AllAssetFields()),
+            new AssetTypeResultSetQueryBuilder().WithCurrentPage().WithPageCount().WithRowCount().WithFirstRowOnPage().WithLastRowOnPage().WithResults(AllFields<AssetQueryBuilder>()),
             new SearchAssets { Tags = new[] { _tag } },
             new PaginationInput { Page = 1, PageSize = 2 },
             new OrderInput { OrderBy = "fileName" })));
@@ -101,17 +95,10 @@ public class AssetJobTests : IDisposable
         Assert.Equal(new[] { "a.png", "b.png" }, page.Results!.Select(a => a.FileName));
     }
 
-    private static AssetQueryBuilder AllAssetFields()
-    {
-        var fields = new AssetQueryBuilder();
-        fields.IncludeAllFields();
-        return fields;
-    }
-
     private async Task<Asset> CreateAsset(AssetType assetType, string fileName)
     {
         var response = await Client.Send<Asset>("CreateAsset", new MutationsQueryBuilder("CreateAsset").WithAsset(new AssetMutationsQueryBuilder().WithCreateAsset(
-            AllAssetFields(),
+            AllFields<AssetQueryBuilder>(),
             new CreateAsset { ExternalId = Guid.NewGuid().ToString(), AssetType = assetType, FileName = fileName, FileMimeType = "image/png", FileSizeInBytes = 2048, Tags = new[] { _tag } })));
         Assert.Equal(HttpStatusCode.OK, response.Code);
         return response.Response!;

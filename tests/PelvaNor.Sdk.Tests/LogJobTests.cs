@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace PelvaNor.Sdk.Tests;
@@ -11,14 +10,9 @@ namespace PelvaNor.Sdk.Tests;
 /// <summary>
 /// The log jobs against the stand-in server that stubs/start.sh starts.
 /// </summary>
-public class LogJobTests : IDisposable
+public class LogJobTests : StandInTests
 {
-    private readonly ServiceProvider _services = PelvaNorServices.Create();
     private readonly string _typeId = Guid.NewGuid().ToString();
-
-    private IPelvaNorGraphQlClient Client => _services.GetRequiredService<IPelvaNorGraphQlClient>();
-
-    public void Dispose() => _services.Dispose();
 
     [Fact]
     public async Task CreateLogStoresTheLogWithAnIdentifierAndLoggedStatus()
@@ -27,7 +21,7 @@ public class LogJobTests : IDisposable
         var dateOne = new DateTime(2026, 12, 1, 8, 0, 0, DateTimeKind.Utc);
 
         var response = await Client.Send<Log>("CreateLog",
-            new MutationsQueryBuilder("CreateLog").WithParameter(input).WithLog(new LogMutationsQueryBuilder().WithCreateLog(AllLogFields(), input)),
+            new MutationsQueryBuilder("CreateLog").WithParameter(input).WithLog(new LogMutationsQueryBuilder().WithCreateLog(AllFields<LogQueryBuilder>(), input)),
             new { input = new CreateLog { LogType = LogType.Warn, TypeId = _typeId, Message = "disk \"full\"", DateOneUtc = dateOne } });
 
         Assert.Equal(HttpStatusCode.OK, response.Code);
@@ -42,7 +36,7 @@ public class LogJobTests : IDisposable
         var log = await CreateLog(LogType.Info, "to delete");
 
         var response = await Client.Send<Log>("UpdateLogStatus", new MutationsQueryBuilder("UpdateLogStatus").WithLog(new LogMutationsQueryBuilder()
-            .WithUpdateLogStatus(AllLogFields(), new UpdateLogStatus { Identifier = log.Identifier, LogStatus = LogStatus.Deleted })));
+            .WithUpdateLogStatus(AllFields<LogQueryBuilder>(), new UpdateLogStatus { Identifier = log.Identifier, LogStatus = LogStatus.Deleted })));
 
         Assert.Equal(HttpStatusCode.OK, response.Code);
         Assert.Equal((log.Identifier, LogStatus.Deleted), (response.Response!.Identifier, response.Response.LogStatus));
@@ -70,7 +64,7 @@ public class LogJobTests : IDisposable
         await CreateLog(LogType.Error, "c");
 
         var response = await Client.Send<List<Log>>("GetLogList", new QueriesQueryBuilder("GetLogList").WithLog(new LogQueriesQueryBuilder().WithGetLogList(
-            AllLogFields(),
+            AllFields<LogQueryBuilder>(),
             new GetLogList { TypeIds = new[] { _typeId, "other" }, LogType = LogType.Error, CreatedUtcFrom = DateTime.UtcNow.AddMinutes(-5), LogStatus = new[] { (LogStatus?)LogStatus.Logged } },
             new OrderInput { OrderBy = "message", OrderType = SearchOrderType.Descending })));
 
@@ -85,7 +79,7 @@ public class LogJobTests : IDisposable
             await CreateLog(LogType.Trace, message);
 
         var response = await Client.Send<LogTypeResultSet>("SearchLogs", new QueriesQueryBuilder("SearchLogs").WithLog(new LogQueriesQueryBuilder().WithSearchLogs(
-            new LogTypeResultSetQueryBuilder().WithCurrentPage().WithPageCount().WithPageSize().WithRowCount().WithFirstRowOnPage().WithLastRowOnPage().WithResults(AllLogFields()),
+            new LogTypeResultSetQueryBuilder().WithCurrentPage().WithPageCount().WithPageSize().WithRowCount().WithFirstRowOnPage().WithLastRowOnPage().WithResults(AllFields<LogQueryBuilder>()),
             new SearchLogs { TypeId = _typeId, CreatedUtcTo = DateTime.UtcNow.AddMinutes(5) },
             new PaginationInput { Page = 2, PageSize = 2 },
             new OrderInput { OrderBy = "message", OrderType = SearchOrderType.Ascending })));
@@ -120,17 +114,10 @@ public class LogJobTests : IDisposable
         {
             await Task.Delay(200);
             logs = (await Client.Send<List<Log>>("GetLogList", new QueriesQueryBuilder("GetLogList").WithLog(new LogQueriesQueryBuilder()
-                .WithGetLogList(AllLogFields(), new GetLogList { TypeId = _typeId })))).Response;
+                .WithGetLogList(AllFields<LogQueryBuilder>(), new GetLogList { TypeId = _typeId })))).Response;
         }
 
         Assert.Equal((LogType.Fatal, "queued"), (logs!.Single().LogType, logs!.Single().Message));
-    }
-
-    private static LogQueryBuilder AllLogFields()
-    {
-        var fields = new LogQueryBuilder();
-        fields.IncludeAllFields();
-        return fields;
     }
 
     private async Task<Log> CreateLog(LogType logType, string message)

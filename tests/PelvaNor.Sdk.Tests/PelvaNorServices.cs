@@ -60,3 +60,22 @@ internal sealed class CapturingLoggerProvider : ILoggerProvider, ILogger
     {
     }
 }
+
+/// <summary>
+/// Tests of the jobs against the stand-in server that stubs/start.sh starts.
+/// </summary>
+public abstract class StandInTests : IDisposable
+{
+    private readonly ServiceProvider _services = PelvaNorServices.Create();
+
+    protected IPelvaNorGraphQlClient Client => _services.GetRequiredService<IPelvaNorGraphQlClient>();
+
+    public void Dispose() => _services.Dispose();
+
+    protected static T AllFields<T>() where T : GraphQlQueryBuilder, new()
+    {
+        var fields = new T();
+        fields.IncludeAllFields();
+        return fields;
+    }
+}
