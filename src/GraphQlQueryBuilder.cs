@@ -82,7 +82,7 @@ public abstract class GraphQlDirective
 
     internal string Build(Formatting formatting)
     {
-        return "@" + _name + "(if" + (formatting == Formatting.Indented ? ": " : ":") + GraphQlQueryBuilder.BuildArgumentValue(_condition, formatting) + ")";
+        return "@" + _name + "(if" + GraphQlQueryBuilder.Colon(formatting) + GraphQlQueryBuilder.BuildArgumentValue(_condition, formatting) + ")";
     }
 }
 
@@ -247,7 +247,7 @@ public abstract class GraphQlQueryBuilder : IGraphQlQueryBuilder
         builder.Append('}');
     }
 
-    private static string Colon(Formatting formatting) => formatting == Formatting.Indented ? ": " : ":";
+    internal static string Colon(Formatting formatting) => formatting == Formatting.Indented ? ": " : ":";
 
     private static string Separator(Formatting formatting) => formatting == Formatting.Indented ? ", " : ",";
 
