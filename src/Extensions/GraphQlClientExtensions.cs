@@ -34,9 +34,10 @@ namespace PelvaNor.Sdk.Extensions
 
                 if (response.Errors != null && response.Errors.Any())
                 {
-                    // If the "code" extension is missing, Convert.ToInt32(null) yields 0, so the
-                    // cast produces status 0.
-                    httpStatusCode = (HttpStatusCode)Convert.ToInt32(response.Errors?.FirstOrDefault()?.Extensions?.FirstOrDefault(r => r.Key == "code").Value);
+                    // If the "code" extension is missing or no number, such as the textual codes of
+                    // GraphQL's own validation errors, the status is 0.
+                    int.TryParse(Convert.ToString(response.Errors?.FirstOrDefault()?.Extensions?.FirstOrDefault(r => r.Key == "code").Value), out var code);
+                    httpStatusCode = (HttpStatusCode)code;
 
                     apiResponse = new ApiResponse<T>
                     {

@@ -17,13 +17,14 @@ namespace PelvaNor.Sdk.Queue
         public IDictionary<string, string>? Headers { get; set; }
 
         /// <summary>
-        /// Only clears the references. The object can still be used afterwards, with every field
-        /// null.
+        /// Disposes the variables document and clears the references. The object can still be used
+        /// afterwards, with every field null.
         /// </summary>
         public void Dispose()
         {
             OperationName = null;
             Query = null;
+            Variables?.Dispose();
             Variables = null;
             Headers = null;
         }

@@ -10,7 +10,7 @@ using PelvaNor.Server;
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddSingleton(builder.Configuration.GetSection("Queue").Get<PelvaNorQueueSettings>() ?? new PelvaNorQueueSettings());
-builder.Services.AddGraphQL(graphQl => graphQl.AddSchema<PelvaNorSchema>().AddSystemTextJson().AddErrorInfoProvider<StatusCodeErrorInfoProvider>());
+builder.Services.AddGraphQL(graphQl => graphQl.AddSchema<PelvaNorSchema>().AddSystemTextJson());
 builder.Services.AddHostedService<QueueConsumer>();
 
 var app = builder.Build();

@@ -48,6 +48,18 @@ public class ClientTests
     }
 
     [Fact]
+    public async Task AnErrorWithATextualCodeGivesItsMessage()
+    {
+        using var services = PelvaNorServices.Create();
+
+        var response = await services.GetRequiredService<IPelvaNorGraphQlClient>()
+            .Request<string>(new ApiRequest { OperationName = "PelvaNorEnvironment", Query = "query PelvaNorEnvironment{nothing}" });
+
+        Assert.NotEqual(HttpStatusCode.OK, response.Code);
+        Assert.Equal("Cannot query field 'nothing' on type 'Queries'.", response.Message);
+    }
+
+    [Fact]
     public async Task DryRunSendsNothing()
     {
         using var services = PelvaNorServices.Create(endpoint: $"http://localhost:{FreePort()}/graphql/", dryRun: true, brokerPort: FreePort());
