@@ -62,7 +62,7 @@ internal sealed class CapturingLoggerProvider : ILoggerProvider, ILogger
 }
 
 /// <summary>
-/// Tests of the jobs against the stand-in server that stubs/start.sh starts.
+/// Tests of the operations against the stand-in server that stubs/start.sh starts.
 /// </summary>
 public abstract class StandInTests : IDisposable
 {

@@ -8,9 +8,9 @@ using Xunit;
 namespace PelvaNor.Sdk.Tests;
 
 /// <summary>
-/// The asset jobs against the stand-in server that stubs/start.sh starts.
+/// The asset operations against the stand-in server that stubs/start.sh starts.
 /// </summary>
-public class AssetJobTests : StandInTests
+public class AssetOperationTests : StandInTests
 {
     private readonly string _tag = Guid.NewGuid().ToString();
 

@@ -8,9 +8,9 @@ using Xunit;
 namespace PelvaNor.Sdk.Tests;
 
 /// <summary>
-/// The log jobs against the stand-in server that stubs/start.sh starts.
+/// The log operations against the stand-in server that stubs/start.sh starts.
 /// </summary>
-public class LogJobTests : StandInTests
+public class LogOperationTests : StandInTests
 {
     private readonly string _typeId = Guid.NewGuid().ToString();
 
