@@ -54,7 +54,7 @@ namespace PelvaNor.Sdk.Extensions
                     apiResponse.Response = JsonConvert.DeserializeObject<T>(response?.Data?.SelectToken("$.." + operationName)?.ToString() ?? string.Empty,
                         new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
 
-                    apiResponse.Code = httpStatusCode != HttpStatusCode.OK ? httpStatusCode : HttpStatusCode.OK;
+                    apiResponse.Code = httpStatusCode;
                 }
             }
             catch (JsonReaderException)
@@ -63,7 +63,7 @@ namespace PelvaNor.Sdk.Extensions
                 return response != null && response.Data != null ? new ApiResponse<T>
                 {
                     Response = response.Data.SelectToken("$.." + operationName).ToObject<T>(),
-                    Code = httpStatusCode != HttpStatusCode.OK ? httpStatusCode : HttpStatusCode.OK
+                    Code = httpStatusCode
                 }
                 : new ApiResponse<T>
                 {
